@@ -1,0 +1,272 @@
+namespace ریاضی_درس_اول
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+
+    public partial class Form5 : Form
+    {
+        private double a;
+        private double b;
+        private Button button29;
+        private Button button30;
+        private Button button31;
+        private Button button32;
+        private Button button28;
+        private Button button27;
+        private Button button26;
+        private Button button25;
+        private Button button24;
+        private Button button23;
+        private Button button22;
+        private Button button18;
+        private Button button19;
+        private Button button20;
+        private Button button21;
+        private Button button17;
+        private Button button1;
+        private TextBox textBox1;
+        private Button button16;
+        private Button button15;
+        private Button button3;
+        private Button button7;
+        private Button button11;
+        private Button button12;
+        private Button button13;
+        private Button button14;
+        private Button button10;
+        private Button button6;
+        private Button button8;
+        private Button button9;
+        private Button button2;
+        private Button button4;
+        private Button button5;
+        private Button bE;
+        private Button bAC;
+        private Button b0;
+        private double j;
+        private int op;
+
+        public Form5()
+        {
+            this.InitializeComponent();
+        }
+
+        private void asd(object sender, EventArgs e)
+        {
+            // The length is checked before appending, so 15 characters still accept one more
+            // press.
+            if (textBox1.Text.Length > 15)
+            {
+                MessageBox.Show("بیشتر از 16 عدد مجاز نیست", "خطا");
+            }
+            else
+            {
+                // Every digit, "00" and "." button shares this handler, and the button's Text is
+                // what gets appended.
+                Button button = sender as Button;
+                textBox1.Text = textBox1.Text + button.Text;
+            }
+        }
+
+        private void bAC_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = "";
+        }
+
+        private void bE_Click(object sender, EventArgs e)
+        {
+            // Parsing throws on empty text, for example when = is pressed straight after an
+            // operator clears the box.
+            this.b = double.Parse(textBox1.Text);
+            // The op codes are 1 divide, 2 multiply, 3 subtract, 4 add, 6 power, 7 modulo and 8
+            // log. If no operator was pressed, op is 0, no case runs, and j shows its previous
+            // value (0 at first).
+            switch (this.op)
+            {
+                case 1:
+                    // Dividing by 0 gives infinity or NaN, not an exception. The same holds for %
+                    // at 7.
+                    this.j = this.a / this.b;
+                    break;
+
+                case 2:
+                    this.j = this.a * this.b;
+                    break;
+
+                case 3:
+                    this.j = this.a - this.b;
+                    break;
+
+                case 4:
+                    this.j = this.a + this.b;
+                    break;
+
+                case 6:
+                    this.j = Math.Pow(this.a, this.b);
+                    break;
+
+                case 7:
+                    this.j = this.a % this.b;
+                    break;
+
+                case 8:
+                    // a is the value and b is the base, so 8, log x y, 2, = gives 3.
+                    this.j = Math.Log(this.a, this.b);
+                    break;
+            }
+            textBox1.Text = this.j.ToString();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void button12_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            // a must be read before the box is cleared, because the second operand is typed into
+            // the same box.
+            textBox1.Text = "";
+            this.op = 3;
+        }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 2;
+        }
+
+        private void button14_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 1;
+        }
+
+        private void button16_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 4;
+        }
+
+        private void button17_Click(object sender, EventArgs e)
+        {
+            // Math.Sin takes radians, so 90 gives about 0.894, not 1.
+            textBox1.Text = Math.Sin(double.Parse(textBox1.Text)).ToString();
+        }
+
+        private void button18_Click(object sender, EventArgs e)
+        {
+            double num = Convert.ToDouble(textBox1.Text);
+            double num2 = num * num;
+            textBox1.Text = num2.ToString();
+        }
+
+        private void button19_Click(object sender, EventArgs e)
+        {
+            double num = 1.0;
+            double num2 = Convert.ToDouble(textBox1.Text);
+            // An input of 0 gives infinity rather than throwing.
+            double num3 = num / num2;
+            textBox1.Text = num3.ToString();
+        }
+
+        private void button20_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // A negative input gives NaN without throwing. The catch only handles unparsable
+                // text, which stays unchanged.
+                textBox1.Text = Math.Sqrt(Convert.ToDouble(textBox1.Text)).ToString();
+            }
+            catch
+            {
+            }
+        }
+
+        private void button21_Click(object sender, EventArgs e)
+        {
+            // This computes x/100*x, so 50 gives 25.
+            textBox1.Text = (double.Parse(textBox1.Text) / 100.0 * double.Parse(textBox1.Text)).ToString();
+        }
+
+        private void button22_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 7;
+        }
+
+        private void button23_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = Math.Tan(double.Parse(textBox1.Text)).ToString();
+        }
+
+        private void button24_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = Math.Cos(double.Parse(textBox1.Text)).ToString();
+        }
+
+        private void button25_Click(object sender, EventArgs e)
+        {
+            double num = double.Parse(textBox1.Text);
+            double num3 = 1.0;
+            // The loop runs while i <= num, so 3.5 gives 6 and 0 or a negative number gives 1.
+            // From 171 on, the double product becomes infinity.
+            for (int i = 1; i <= num; i++)
+            {
+                num3 *= i;
+            }
+            textBox1.Text = Convert.ToString(num3);
+        }
+
+        private void button26_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 6;
+        }
+
+        private void button27_Click(object sender, EventArgs e)
+        {
+            if (textBox1.Text.Length != 0)
+            {
+                // This guard keeps Remove from getting -1 on empty text.
+                textBox1.Text = textBox1.Text.Remove(textBox1.Text.Length - 1);
+            }
+        }
+
+        private void button28_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = Convert.ToString(Math.Pow(10.0, double.Parse(textBox1.Text)));
+        }
+
+        private void button29_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = "3.141592";
+        }
+
+        private void button30_Click(object sender, EventArgs e)
+        {
+            double num = Convert.ToDouble(textBox1.Text);
+            double num2 = (num * num) * num;
+            textBox1.Text = num2.ToString();
+        }
+
+        private void button31_Click(object sender, EventArgs e)
+        {
+            this.a = Convert.ToDouble(textBox1.Text);
+            textBox1.Text = "";
+            this.op = 8;
+        }
+
+        private void button32_Click(object sender, EventArgs e)
+        {
+            textBox1.Text = Convert.ToString(Math.Log10(double.Parse(textBox1.Text)));
+        }
+    }
+}
