@@ -14,6 +14,7 @@ namespace ریاضی_درس_اول
         private string[] address;
         private Button button1;
         private Button button2;
+        private Button button14;
         private IContainer components = null;
         private int i = 0;
         private Label label1;
@@ -41,7 +42,7 @@ namespace ریاضی_درس_اول
                 }
                 // The index was moved using the file list from the previous read, and only then is
                 // the folder listed again.
-                this.address = Directory.GetFiles(Application.StartupPath + @"\pic\", "*.bmp");
+                this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
                 this.pic.Image = Image.FromFile(this.address[this.i]);
                 this.pro.Value = this.i + 1;
             }
@@ -68,7 +69,7 @@ namespace ریاضی_درس_اول
                     // On the first page, Previous wraps around to the last page.
                     this.i = this.address.Length - 1;
                 }
-                this.address = Directory.GetFiles(Application.StartupPath + @"\pic\", "*.bmp");
+                this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
                 this.pic.Image = Image.FromFile(this.address[this.i]);
                 this.pro.Value = this.i + 1;
             }
@@ -88,7 +89,7 @@ namespace ریاضی_درس_اول
 
         private void form2tabii_Load(object sender, EventArgs e)
         {
-            this.address = Directory.GetFiles(Application.StartupPath + @"\pic\", "*.bmp");
+            this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
             // The first page shown is the first listed .bmp file. An empty folder throws here,
             // since there is no element 0.
             this.pic.Image = Image.FromFile(this.address[this.i]);
@@ -104,6 +105,7 @@ namespace ریاضی_درس_اول
             this.pro = new ProgressBar();
             this.button1 = new Button();
             this.button2 = new Button();
+            this.button14 = new Button();
             this.pic = new PictureBox();
             this.label1 = new Label();
             this.label10 = new Label();
@@ -127,6 +129,13 @@ namespace ریاضی_درس_اول
             this.button2.Text = "قبلی";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new EventHandler(this.button2_Click);
+            this.button14.Location = new Point(0x17, 0x6d);
+            this.button14.Name = "button14";
+            this.button14.Size = new Size(0x4b, 0x17);
+            this.button14.TabIndex = 6;
+            this.button14.Text = "جواب";
+            this.button14.UseVisualStyleBackColor = true;
+            this.button14.Click += new EventHandler(this.button14_Click);
             this.pic.Location = new Point(0x7f, 12);
             this.pic.Name = "pic";
             this.pic.Size = new Size(0x1d2, 0x252);
@@ -154,6 +163,7 @@ namespace ریاضی_درس_اول
             base.ClientSize = new Size(600, 0x263);
             base.Controls.Add(this.label10);
             base.Controls.Add(this.label1);
+            base.Controls.Add(this.button14);
             base.Controls.Add(this.button2);
             base.Controls.Add(this.button1);
             base.Controls.Add(this.pro);
