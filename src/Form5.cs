@@ -76,9 +76,12 @@ namespace ریاضی_درس_اول
 
         private void bE_Click(object sender, EventArgs e)
         {
-            // Parsing throws on empty text, for example when = is pressed straight after an
-            // operator clears the box.
-            this.b = double.Parse(textBox1.Text);
+            // Empty or unparsable text, for example when = is pressed straight after an operator
+            // clears the box, leaves the box and the pending operation as they are.
+            if (!double.TryParse(textBox1.Text, out this.b))
+            {
+                return;
+            }
             // The op codes are 1 divide, 2 multiply, 3 subtract, 4 add, 6 power, 7 modulo and 8
             // log. If no operator was pressed, op is 0, no case runs, and j shows its previous
             // value (0 at first).
@@ -125,54 +128,96 @@ namespace ریاضی_درس_اول
 
         private void button12_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            // a must be read before the box is cleared, because the second operand is typed into
-            // the same box.
-            textBox1.Text = "";
-            this.op = 3;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                // a must be read before the box is cleared, because the second operand is typed into
+                // the same box.
+                textBox1.Text = "";
+                this.op = 3;
+            }
+            catch
+            {
+            }
         }
 
         private void button13_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 2;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 2;
+            }
+            catch
+            {
+            }
         }
 
         private void button14_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 1;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 1;
+            }
+            catch
+            {
+            }
         }
 
         private void button16_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 4;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 4;
+            }
+            catch
+            {
+            }
         }
 
         private void button17_Click(object sender, EventArgs e)
         {
-            // Math.Sin takes radians, so 90 gives about 0.894, not 1.
-            textBox1.Text = Math.Sin(double.Parse(textBox1.Text)).ToString();
+            try
+            {
+                // Math.Sin takes radians, so 90 gives about 0.894, not 1.
+                textBox1.Text = Math.Sin(double.Parse(textBox1.Text)).ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button18_Click(object sender, EventArgs e)
         {
-            double num = Convert.ToDouble(textBox1.Text);
-            double num2 = num * num;
-            textBox1.Text = num2.ToString();
+            try
+            {
+                double num = Convert.ToDouble(textBox1.Text);
+                double num2 = num * num;
+                textBox1.Text = num2.ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button19_Click(object sender, EventArgs e)
         {
-            double num = 1.0;
-            double num2 = Convert.ToDouble(textBox1.Text);
-            // An input of 0 gives infinity rather than throwing.
-            double num3 = num / num2;
-            textBox1.Text = num3.ToString();
+            try
+            {
+                double num = 1.0;
+                double num2 = Convert.ToDouble(textBox1.Text);
+                // An input of 0 gives infinity rather than throwing.
+                double num3 = num / num2;
+                textBox1.Text = num3.ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button20_Click(object sender, EventArgs e)
@@ -190,45 +235,81 @@ namespace ریاضی_درس_اول
 
         private void button21_Click(object sender, EventArgs e)
         {
-            // This computes x/100*x, so 50 gives 25.
-            textBox1.Text = (double.Parse(textBox1.Text) / 100.0 * double.Parse(textBox1.Text)).ToString();
+            try
+            {
+                // This computes x/100*x, so 50 gives 25.
+                textBox1.Text = (double.Parse(textBox1.Text) / 100.0 * double.Parse(textBox1.Text)).ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button22_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 7;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 7;
+            }
+            catch
+            {
+            }
         }
 
         private void button23_Click(object sender, EventArgs e)
         {
-            textBox1.Text = Math.Tan(double.Parse(textBox1.Text)).ToString();
+            try
+            {
+                textBox1.Text = Math.Tan(double.Parse(textBox1.Text)).ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button24_Click(object sender, EventArgs e)
         {
-            textBox1.Text = Math.Cos(double.Parse(textBox1.Text)).ToString();
+            try
+            {
+                textBox1.Text = Math.Cos(double.Parse(textBox1.Text)).ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button25_Click(object sender, EventArgs e)
         {
-            double num = double.Parse(textBox1.Text);
-            double num3 = 1.0;
-            // The loop runs while i <= num, so 3.5 gives 6 and 0 or a negative number gives 1.
-            // From 171 on, the double product becomes infinity.
-            for (int i = 1; i <= num; i++)
+            try
             {
-                num3 *= i;
+                double num = double.Parse(textBox1.Text);
+                double num3 = 1.0;
+                // The loop runs while i <= num, so 3.5 gives 6 and 0 or a negative number gives 1.
+                // From 171 on, the double product becomes infinity, and the loop stops there.
+                for (int i = 1; i <= num && !double.IsInfinity(num3); i++)
+                {
+                    num3 *= i;
+                }
+                textBox1.Text = Convert.ToString(num3);
             }
-            textBox1.Text = Convert.ToString(num3);
+            catch
+            {
+            }
         }
 
         private void button26_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 6;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 6;
+            }
+            catch
+            {
+            }
         }
 
         private void button27_Click(object sender, EventArgs e)
@@ -242,7 +323,13 @@ namespace ریاضی_درس_اول
 
         private void button28_Click(object sender, EventArgs e)
         {
-            textBox1.Text = Convert.ToString(Math.Pow(10.0, double.Parse(textBox1.Text)));
+            try
+            {
+                textBox1.Text = Convert.ToString(Math.Pow(10.0, double.Parse(textBox1.Text)));
+            }
+            catch
+            {
+            }
         }
 
         private void button29_Click(object sender, EventArgs e)
@@ -252,21 +339,39 @@ namespace ریاضی_درس_اول
 
         private void button30_Click(object sender, EventArgs e)
         {
-            double num = Convert.ToDouble(textBox1.Text);
-            double num2 = (num * num) * num;
-            textBox1.Text = num2.ToString();
+            try
+            {
+                double num = Convert.ToDouble(textBox1.Text);
+                double num2 = (num * num) * num;
+                textBox1.Text = num2.ToString();
+            }
+            catch
+            {
+            }
         }
 
         private void button31_Click(object sender, EventArgs e)
         {
-            this.a = Convert.ToDouble(textBox1.Text);
-            textBox1.Text = "";
-            this.op = 8;
+            try
+            {
+                this.a = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = "";
+                this.op = 8;
+            }
+            catch
+            {
+            }
         }
 
         private void button32_Click(object sender, EventArgs e)
         {
-            textBox1.Text = Convert.ToString(Math.Log10(double.Parse(textBox1.Text)));
+            try
+            {
+                textBox1.Text = Convert.ToString(Math.Log10(double.Parse(textBox1.Text)));
+            }
+            catch
+            {
+            }
         }
     }
 }

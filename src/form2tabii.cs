@@ -43,7 +43,10 @@ namespace ریاضی_درس_اول
                 // The index was moved using the file list from the previous read, and only then is
                 // the folder listed again.
                 this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
+                Image shown = this.pic.Image;
                 this.pic.Image = Image.FromFile(this.address[this.i]);
+                // The page turned away from is released, so its file is no longer held open.
+                shown?.Dispose();
                 this.pro.Value = this.i + 1;
             }
             catch
@@ -70,7 +73,9 @@ namespace ریاضی_درس_اول
                     this.i = this.address.Length - 1;
                 }
                 this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
+                Image shown = this.pic.Image;
                 this.pic.Image = Image.FromFile(this.address[this.i]);
+                shown?.Dispose();
                 this.pro.Value = this.i + 1;
             }
             catch

@@ -77,6 +77,19 @@ namespace ریاضی_درس_اول.Tests
             Assert.Equal(expected, this.Box.Text);
         }
 
+        [Fact]
+        public void UnparsableTextLeavesTheBoxAndThePendingOperation()
+        {
+            this.Box.Text = "7";
+            this.Press("+", "=");
+            Assert.Equal("", this.Box.Text);
+            this.Press("1", ".", ".", "sin", "*", "=");
+            Assert.Equal("1..", this.Box.Text);
+            this.Box.Text = "5";
+            this.Press("=");
+            Assert.Equal("12", this.Box.Text);
+        }
+
         [Theory]
         [InlineData("90", "sin", "0.893996663600558")]
         [InlineData("0", "cos", "1")]
@@ -88,6 +101,7 @@ namespace ریاضی_درس_اول.Tests
         [InlineData("4", "1/x", "0.25")]
         [InlineData("50", "%", "25")]
         [InlineData("5", "n!", "120")]
+        [InlineData("3000000000", "n!", "Infinity")]
         [InlineData("3", "10^x", "1000")]
         [InlineData("1000", "log10", "3")]
         [InlineData("", "pi", "3.141592")]
