@@ -1,7 +1,6 @@
 namespace ریاضی_درس_اول
 {
     using System;
-    using System.Collections.Generic;
     using System.Windows.Forms;
 
     public partial class Form5 : Form

@@ -3,10 +3,8 @@ namespace ریاضی_درس_اول
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public class form2tabii : Form
