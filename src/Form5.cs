@@ -43,7 +43,7 @@ namespace ریاضی_درس_اول
         private Button bE;
         private Button bAC;
         private Button b0;
-        private double j;
+        private double result;
         private int op;
 
         public Form5()
@@ -51,7 +51,7 @@ namespace ریاضی_درس_اول
             this.InitializeComponent();
         }
 
-        private void asd(object sender, EventArgs e)
+        private void digit_Click(object sender, EventArgs e)
         {
             // The length is checked before appending, so 15 characters still accept one more
             // press.
@@ -82,42 +82,42 @@ namespace ریاضی_درس_اول
                 return;
             }
             // The op codes are 1 divide, 2 multiply, 3 subtract, 4 add, 6 power, 7 modulo and 8
-            // log. If no operator was pressed, op is 0, no case runs, and j shows its previous
+            // log. If no operator was pressed, op is 0, no case runs, and result shows its previous
             // value (0 at first).
             switch (this.op)
             {
                 case 1:
                     // Dividing by 0 gives infinity or NaN, not an exception. The same holds for %
                     // at 7.
-                    this.j = this.a / this.b;
+                    this.result = this.a / this.b;
                     break;
 
                 case 2:
-                    this.j = this.a * this.b;
+                    this.result = this.a * this.b;
                     break;
 
                 case 3:
-                    this.j = this.a - this.b;
+                    this.result = this.a - this.b;
                     break;
 
                 case 4:
-                    this.j = this.a + this.b;
+                    this.result = this.a + this.b;
                     break;
 
                 case 6:
-                    this.j = Math.Pow(this.a, this.b);
+                    this.result = Math.Pow(this.a, this.b);
                     break;
 
                 case 7:
-                    this.j = this.a % this.b;
+                    this.result = this.a % this.b;
                     break;
 
                 case 8:
                     // a is the value and b is the base, so 8, log x y, 2, = gives 3.
-                    this.j = Math.Log(this.a, this.b);
+                    this.result = Math.Log(this.a, this.b);
                     break;
             }
-            textBox1.Text = this.j.ToString();
+            textBox1.Text = this.result.ToString();
         }
 
         private void button1_Click(object sender, EventArgs e)
