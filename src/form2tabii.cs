@@ -14,7 +14,7 @@ namespace ریاضی_درس_اول
         private Button button2;
         private Button button14;
         private IContainer components = null;
-        private int i = 0;
+        private int page = 0;
         private Label label1;
         private Label label10;
         private PictureBox pic;
@@ -30,22 +30,22 @@ namespace ریاضی_درس_اول
             try
             {
                 // On the last page, Next wraps around to the first page.
-                if (this.i < (this.address.Length - 1))
+                if (this.page < (this.address.Length - 1))
                 {
-                    this.i++;
+                    this.page++;
                 }
-                else if (this.i == (this.address.Length - 1))
+                else if (this.page == (this.address.Length - 1))
                 {
-                    this.i = 0;
+                    this.page = 0;
                 }
                 // The index was moved using the file list from the previous read, and only then is
                 // the folder listed again.
                 this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
                 Image shown = this.pic.Image;
-                this.pic.Image = Image.FromFile(this.address[this.i]);
+                this.pic.Image = Image.FromFile(this.address[this.page]);
                 // The page turned away from is released, so its file is no longer held open.
                 shown?.Dispose();
-                this.pro.Value = this.i + 1;
+                this.pro.Value = this.page + 1;
             }
             catch
             {
@@ -61,20 +61,20 @@ namespace ریاضی_درس_اول
         {
             try
             {
-                if (this.i > 0)
+                if (this.page > 0)
                 {
-                    this.i--;
+                    this.page--;
                 }
-                else if (this.i == 0)
+                else if (this.page == 0)
                 {
                     // On the first page, Previous wraps around to the last page.
-                    this.i = this.address.Length - 1;
+                    this.page = this.address.Length - 1;
                 }
                 this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
                 Image shown = this.pic.Image;
-                this.pic.Image = Image.FromFile(this.address[this.i]);
+                this.pic.Image = Image.FromFile(this.address[this.page]);
                 shown?.Dispose();
-                this.pro.Value = this.i + 1;
+                this.pro.Value = this.page + 1;
             }
             catch
             {
@@ -95,12 +95,12 @@ namespace ریاضی_درس_اول
             this.address = Directory.GetFiles(Path.Combine(Application.StartupPath, "pic"), "*.bmp");
             // The first page shown is the first listed .bmp file. An empty folder throws here,
             // since there is no element 0.
-            this.pic.Image = Image.FromFile(this.address[this.i]);
+            this.pic.Image = Image.FromFile(this.address[this.page]);
             this.pro.Minimum = 0;
             // The bar runs from 0 to the page count, and the value is index + 1. With 5 pages, the
-            // last page (i = 4) gives 5, a full bar.
+            // last page (page = 4) gives 5, a full bar.
             this.pro.Maximum = this.address.Length;
-            this.pro.Value = this.i + 1;
+            this.pro.Value = this.page + 1;
         }
 
         private void InitializeComponent()
