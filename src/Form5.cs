@@ -195,9 +195,8 @@ namespace ریاضی_درس_اول
         {
             try
             {
-                double num = Convert.ToDouble(textBox1.Text);
-                double num2 = num * num;
-                textBox1.Text = num2.ToString();
+                double x = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = (x * x).ToString();
             }
             catch
             {
@@ -208,11 +207,8 @@ namespace ریاضی_درس_اول
         {
             try
             {
-                double num = 1.0;
-                double num2 = Convert.ToDouble(textBox1.Text);
                 // An input of 0 gives infinity rather than throwing.
-                double num3 = num / num2;
-                textBox1.Text = num3.ToString();
+                textBox1.Text = (1.0 / Convert.ToDouble(textBox1.Text)).ToString();
             }
             catch
             {
@@ -283,15 +279,15 @@ namespace ریاضی_درس_اول
         {
             try
             {
-                double num = double.Parse(textBox1.Text);
-                double num3 = 1.0;
-                // The loop runs while i <= num, so 3.5 gives 6 and 0 or a negative number gives 1.
+                double n = double.Parse(textBox1.Text);
+                double factorial = 1.0;
+                // The loop runs while i <= n, so 3.5 gives 6 and 0 or a negative number gives 1.
                 // From 171 on, the double product becomes infinity, and the loop stops there.
-                for (int i = 1; i <= num && !double.IsInfinity(num3); i++)
+                for (int i = 1; i <= n && !double.IsInfinity(factorial); i++)
                 {
-                    num3 *= i;
+                    factorial *= i;
                 }
-                textBox1.Text = Convert.ToString(num3);
+                textBox1.Text = Convert.ToString(factorial);
             }
             catch
             {
@@ -340,9 +336,8 @@ namespace ریاضی_درس_اول
         {
             try
             {
-                double num = Convert.ToDouble(textBox1.Text);
-                double num2 = (num * num) * num;
-                textBox1.Text = num2.ToString();
+                double x = Convert.ToDouble(textBox1.Text);
+                textBox1.Text = (x * x * x).ToString();
             }
             catch
             {
